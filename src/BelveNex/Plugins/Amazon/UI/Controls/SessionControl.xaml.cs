@@ -43,16 +43,28 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
         }
 
         /// <summary>
-        /// The password boxes have no binding, so the secret key and proxy password are copied in
-        /// here. For other connection types the boxes are left unchanged.
+        /// Selects the tab of the binder's connection type. The password boxes have no binding, so
+        /// the secret key and proxy password are copied in here. For other connection types the
+        /// boxes are left unchanged.
         /// </summary>
         public void Load()
         {
+            sessionTab.SelectedIndex = Binder.HostTypeConnection == HostTypeConnection.Public ? 0 : 1;
             if (Binder.HostTypeConnection == HostTypeConnection.Public)
             {
                 txtSecretKeyID.Password = Binder.SecretKey;
                 txtProxyPassword.Password = Binder.ProxyPassword;
             }
+        }
+
+        /// <summary>
+        /// The Credentials tab means a public connection and the Session tab a named session.
+        /// Selection changes of the controls inside the tabs bubble up here too and are passed over.
+        /// </summary>
+        private void sessionTab_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (e.OriginalSource != sessionTab || Binder == null) return;
+            Binder.HostTypeConnection = sessionTab.SelectedIndex == 0 ? HostTypeConnection.Public : HostTypeConnection.Session;
         }
 
         /// <summary>

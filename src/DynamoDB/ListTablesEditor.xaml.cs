@@ -3,7 +3,6 @@ using BelveNex.Plugins.Amazon.Binders.DynamoDB;
 using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Amazon;
-using System.Diagnostics;
 using System.Windows.Controls;
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB

@@ -52,7 +52,6 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.RDS
 			DBZonelist.Add("db.m1.small");
 			DBZonelist.Add("db.m1.large");
 			DBZonelist.Add("db.m1.xlarge");
-			DBZonelist.Add("db.m1.xlarge");
 			DBZonelist.Add("db.m2.xlarge");
 			DBZonelist.Add("db.m2.2xlarge");
 

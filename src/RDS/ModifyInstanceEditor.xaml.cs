@@ -37,7 +37,6 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.RDS
                                             "db.m1.small",
                                             "db.m1.large",
                                             "db.m1.xlarge",
-                                            "db.m1.xlarge",
                                             "db.m2.xlarge",
                                             "db.m2.2xlarge"
 

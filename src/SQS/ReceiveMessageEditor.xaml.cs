@@ -6,11 +6,7 @@ using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Amazon;
-using BelveNex.Utilities;
-using BelveNex.Utilities.Rules.Validators;
-using BelveNex.Plugins.UI.WPF.Controls.ActiproDataGrid;
 using System.CodeDom.Compiler;
-using System.Diagnostics;
 using System.Windows.Controls;
 using BelveNex.Plugins.Amazon.UI.Controls;
 

@@ -6,11 +6,8 @@ using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Amazon;
-using BelveNex.Utilities;
 using System.Windows.Controls;
 using System.CodeDom.Compiler;
-using System.Diagnostics;
-using BelveNex.Plugins.UI.WPF.Controls.ActiproDataGrid;
 using BelveNex.Plugins.Amazon.UI.Controls;
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.SQS

@@ -2,7 +2,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SQS
 {
     using BelveNex.Plugins.Amazon.Activities.SQS;
     using BelveNex.Plugins.Amazon.Binders.SQS;
-    using BelveNex.Plugins.Amazon.Constructs;
+    using BelveNex.Plugins.Amazon.Data;
     using BelveNex.Plugins.Amazon.UI.Controls;
     using BelveNex.Plugins.UI;
     using BelveNex.Plugins.UI.WPF;
@@ -23,6 +23,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SQS
         public SetQueueAttributesEditor()
         {
             InitializeComponent();
+            fieldGridControl.ParentPropertyPane = this;
 
             ActivityChanged += (sender, args) =>
             {
@@ -35,7 +36,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SQS
                 if (Binder.Attributes.Count > 0)
                 {
                     foreach (Attribute attr in this.Binder.Attributes)
-                        fieldGridControl.AWSAttributes.Add(attr);
+                        fieldGridControl.NameValueList.Add(attr);
                 }
 
                 //Load Credentials
@@ -54,7 +55,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SQS
                 // deleted rows are dropped. This must come before Binder.Save so the saved
                 // parameters include the edits.
                 this.Binder.Attributes.Clear();
-                foreach (var attribute in this.fieldGridControl.AWSAttributes)
+                foreach (var attribute in this.fieldGridControl.NameValueList)
                     Binder.Attributes.Add(attribute);
 
                 Binder.Save(args.Parameters, this);

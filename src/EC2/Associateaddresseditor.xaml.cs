@@ -9,7 +9,6 @@ using BelveNex.Plugins.Amazon.UI;
 using System.Reflection;
 using BelveNex.Plugins.Amazon.Binders.EC2;
 using BelveNex.Plugins.Amazon.UI.Controls;
-using System.Diagnostics;
 using BelveNex.Plugins.Amazon.Activities.EC2;
 using R = BelveNex.Resources.Plugins.Amazon.R;
 

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Diagnostics;
 
 using BelveNex.Plugins;
 using BelveNex.Plugins.UI;

@@ -7,7 +7,6 @@ using BelveNex.Plugins.Amazon.Binders.EC2;
 using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Resources.Plugins.Amazon;
-using BelveNex.Plugins.UI.Helpers;
 
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
@@ -123,7 +122,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // Only presence is checked: whitespace, "0" or "abc" all pass. Advanced fields and the
             // dataset are never checked and may stay empty.
             if (!Validate(txtNoOfInstaces, !string.IsNullOrEmpty(txtNoOfInstaces.Text),
-                 R.ErrorRDSMissingAvailabilityZone))
+                 R.ErrorEC2MissingNumberOfInstances))
                 return;
 
             args.IsValid = true;

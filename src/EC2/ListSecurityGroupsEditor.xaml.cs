@@ -1,5 +1,4 @@
 using System.Windows;
-using System.Diagnostics;
 using BelveNex.Plugins;
 using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;

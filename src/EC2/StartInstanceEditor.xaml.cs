@@ -5,7 +5,6 @@ using BelveNex.Plugins.Amazon.Binders.EC2;
 using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Resources.Plugins.Amazon;
-using BelveNex.Plugins.UI.Helpers;
 
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.EC2

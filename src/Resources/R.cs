@@ -48,6 +48,8 @@ namespace BelveNex.Resources.Plugins.Amazon
         public static string ErrorEC2MissingDevice => "Enter the device name.";
         public static string ErrorEC2MissingEC2SecurityGroup => "Enter the security group name.";
         public static string ErrorEC2MissingFromPort => "Enter the first port of the range.";
+        public static string ErrorEC2MissingKeyPairFile => "Enter the key pair file.";
+        public static string ErrorEC2MissingNumberOfInstances => "Enter the number of instances.";
         public static string ErrorEC2MissingPublicIP => "Enter the public IP address.";
         public static string ErrorEC2MissingSecurityGroup => "Enter the security group.";
         public static string ErrorEC2MissingSecurityGroupDescription => "Enter the security group description.";

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Windows.Controls;
 using BelveNex.Plugins.Amazon.Binders.S3;
 using BelveNex.Plugins.Amazon.Constructs;

@@ -6,7 +6,6 @@ using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.UI.WPF.Controls;
 using System.Reflection;
 using BelveNex.Plugins.Amazon.Binders;
-using System.Diagnostics;
 using BelveNex.Plugins.Amazon;
 using BelveNex.Plugins.Amazon.Activities.SimpleDB;
 using R = BelveNex.Resources.Plugins.Amazon.R;

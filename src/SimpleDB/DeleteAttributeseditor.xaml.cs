@@ -10,8 +10,7 @@ using BelveNex.Resources.Plugins.Amazon;
 using BelveNex.Plugins.Amazon.UI;
 using BelveNex.Plugins.Amazon.Activities.SimpleDB;
 using BelveNex.Plugins.Amazon.Binders.SimpleDB;
-using BelveNex.Plugins.Amazon.Constructs;
-using Attribute = BelveNex.Plugins.Amazon.Constructs.Attribute;
+using Attribute = BelveNex.Plugins.Amazon.Data.Attribute;
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 {
@@ -24,6 +23,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
         public DeleteAttributesEditor()
         {
             InitializeComponent();
+            fieldGridControl.ParentPropertyPane = this;
             this.ActivityChanged += new ActivityChangedEventHandler(DeleteAttributesEditor_ActivityChanged);
             this.ActivityChanging += new ActivityChangingEventHandler(DeleteAttributesEditor_ActivityChanging);
             this.ActivityValidating += new ActivityValidateEventHandler(DeleteAttributesEditor_ActivityValidating); 
@@ -63,7 +63,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
             // first makes the binder hold exactly the grid's rows instead of adding them to the
             // previous save's.
             Binder.ItemAttribute.Clear();
-            foreach (Attribute aAttr in fieldGridControl.AWSAttributes) Binder.ItemAttribute.Add(aAttr);
+            foreach (Attribute aAttr in fieldGridControl.NameValueList) Binder.ItemAttribute.Add(aAttr);
             Binder.Save(args.Parameters, this);
         }
 
@@ -78,7 +78,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
             if (Binder.ItemAttribute.Count > 0)
             {
                 foreach (Attribute aAttr in Binder.ItemAttribute)
-                    fieldGridControl.AWSAttributes.Add(aAttr);
+                    fieldGridControl.NameValueList.Add(aAttr);
             }
             dataExpander.IsExpanded = true;
         }

@@ -8,7 +8,7 @@ using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Amazon;
 using BelveNex.Plugins.Amazon.UI.Activities;
 using BelveNex.Plugins.Amazon.Binders.SimpleDB;
-using BelveNex.Plugins.Amazon.Constructs;
+using BelveNex.Plugins.Amazon.Data;
 
 namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 {
@@ -21,6 +21,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 		public PutAttributesEditor()
 		{
 			InitializeComponent();
+			fieldGridControl.ParentPropertyPane = this;
 
 			base.ActivityChanged += new ActivityChangedEventHandler(PutAttributesEditor_ActivityChanged);
 			base.ActivityChanging += new ActivityChangingEventHandler(PutAttributesEditor_ActivityChanging);
@@ -44,7 +45,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 			if (!Validate(txtDataItemName, !string.IsNullOrEmpty(txtDataItemName.Text), R.ErrorSimpleDBMissngItemName)) return;
 			// An empty attribute grid always fails: ValidatePlain gets a false condition and
 			// reports R.EmptyAttribute.
-			if (fieldGridControl.AWSAttributes.Count == 0)
+			if (fieldGridControl.NameValueList.Count == 0)
 			{
 				if (!ValidatePlain(fieldGridControl, false, R.EmptyAttribute)) return;
 			}
@@ -67,7 +68,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 			// Clear first so the binder's list mirrors the grid; adding without it would repeat
 			// attributes from earlier saves.
 			Binder.ItemAttribute.Clear();
-			foreach (Attribute attribute in fieldGridControl.AWSAttributes)
+			foreach (Attribute attribute in fieldGridControl.NameValueList)
 				Binder.ItemAttribute.Add(attribute);
 			Binder.Save(args.Parameters, this);
 		}
@@ -81,7 +82,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 				// Attributes are appended to whatever the grid already holds; the grid is not
 				// cleared here.
 				foreach (Attribute attrib in Binder.ItemAttribute)
-					fieldGridControl.AWSAttributes.Add(attrib);
+					fieldGridControl.NameValueList.Add(attrib);
 			}
 			dataExpander.IsExpanded = true;
 		}

@@ -66,8 +66,8 @@ namespace BelveNex.Resources.Plugins.Amazon
         public static string ErrorRDSMissingEC2OwnerID => "Enter the EC2 security group owner ID.";
         public static string ErrorRDSMissingEC2SecurityGroup => "Enter the EC2 security group name.";
         public static string ErrorRDSMissingFinalSnapShotIdentifier => "Enter the final snapshot identifier.";
-        public static string ErrorRDSMissingInstanceID => "Enter the DB instance identifier.";
-        public static string ErrorRDSMissingInstanceType => "Choose the DB instance class.";
+        public static string ErrorRDSMissingInstanceID => "Enter the instance ID.";
+        public static string ErrorRDSMissingInstanceType => "Choose the instance type.";
         public static string ErrorRDSMissingMasterPassword => "Enter the master user password.";
         public static string ErrorRDSMissingMasterUserName => "Enter the master user name.";
         public static string ErrorRDSMissingPort => "Enter the port.";

@@ -1,29 +1,24 @@
-using System.Collections.Generic;
 using BelveNex.Plugins.Amazon.Binders;
-using BelveNex.Plugins.Amazon.Constructs;
+using BelveNex.Plugins.Amazon.Binders.SimpleDB;
+using BelveNex.Plugins.Amazon.Data;
 using Xunit;
 
 namespace BelveNex.Plugins.Amazon.Tests
 {
+    /// <summary>Load and Save of GenericBinder, through a real binder, as the editors save through it.</summary>
     public class GenericBinderTests
     {
-        // Stands for a service binder until one is in the model: a bool and a list of its own.
-        private class RowsBinder : SessionBinder
-        {
-            public bool IsFile { get; set; }
-            public List<Header> ItemAttribute { get; set; } = new List<Header>();
-        }
-
         [Fact]
-        public void SaveWritesEachFieldUnderItsNameAndLoadReadsItBack()
+        public void SaveWritesSessionAndOwnFieldsUnderTheirNamesAndLoadReadsThemBack()
         {
-            var binder = new CreateSessionBinder
+            var binder = new PutAttributesBinder
             {
                 HostTypeConnection = HostTypeConnection.Session,
                 AccessKey = "AKID",
                 SecretKey = "secret",
-                ProxyPort = "8080",
-                SessionName = "main"
+                SessionName = "main",
+                DataDomainName = "orders",
+                DataItemName = "item-1"
             };
             var parameters = new AmlParam();
 
@@ -32,42 +27,44 @@ namespace BelveNex.Plugins.Amazon.Tests
             Assert.Equal("AKID", parameters["AccessKey"]);
             Assert.Equal("secret", parameters["SecretKey"]);
             Assert.Equal(HostTypeConnection.Session, parameters["HostTypeConnection"]);
+            Assert.Equal("orders", parameters["DataDomainName"]);
             Assert.True(parameters.ContainsKey("UserAgent"));
 
-            var loaded = new CreateSessionBinder();
+            var loaded = new PutAttributesBinder();
             loaded.Load(parameters);
             Assert.Equal(HostTypeConnection.Session, loaded.HostTypeConnection);
-            Assert.Equal("8080", loaded.ProxyPort);
             Assert.Equal("main", loaded.SessionName);
+            Assert.Equal("item-1", loaded.DataItemName);
         }
 
         [Fact]
         public void BoolAndListAreKept()
         {
-            var binder = new RowsBinder { IsFile = true };
-            binder.ItemAttribute.Add(new Header { Name = "Content-Type", Value = "text/plain" });
+            var binder = new PutAttributesBinder { IsCondition = true };
+            binder.ItemAttribute.Add(new Attribute { Name = "colour", Value = "red" });
             var parameters = new AmlParam();
             binder.Save(parameters, null);
 
-            var loaded = new RowsBinder();
+            var loaded = new PutAttributesBinder();
             loaded.Load(parameters);
 
-            Assert.True(loaded.IsFile);
-            Header header = Assert.Single(loaded.ItemAttribute);
-            Assert.Equal("Content-Type", header.Name);
-            Assert.Equal("text/plain", header.Value);
+            Assert.True(loaded.IsCondition);
+            Assert.False(loaded.IsExist);
+            Attribute attribute = Assert.Single(loaded.ItemAttribute);
+            Assert.Equal("colour", attribute.Name);
+            Assert.Equal("red", attribute.Value);
         }
 
         [Fact]
         public void AnAbsentParameterLeavesThePropertyAsItWas()
         {
-            var binder = new RowsBinder { AccessKey = "kept", IsFile = true };
+            var binder = new PutAttributesBinder { AccessKey = "kept", IsCondition = true };
             var parameters = new AmlParam { ["SessionName"] = "other" };
 
             binder.Load(parameters);
 
             Assert.Equal("kept", binder.AccessKey);
-            Assert.True(binder.IsFile);
+            Assert.True(binder.IsCondition);
             Assert.NotNull(binder.ItemAttribute);
             Assert.Equal("other", binder.SessionName);
         }

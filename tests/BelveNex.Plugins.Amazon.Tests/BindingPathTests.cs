@@ -72,6 +72,27 @@ namespace BelveNex.Plugins.Amazon.Tests
             Assert.Empty(faults);
         }
 
+        /// <summary>
+        /// A text box in a grid's shown cell takes the click, so the blank row never becomes a new
+        /// row: each column's text box belongs in its editing template.
+        /// </summary>
+        [Fact]
+        public void GridColumnsEditInTheirEditingTemplateOnly()
+        {
+            string controls = Path.Combine(Src, "BelveNex", "Plugins", "Amazon", "UI", "Controls");
+            var columns = Directory.GetFiles(controls, "*DataGrid.xaml")
+                .SelectMany(f => XDocument.Load(f).Descendants().Where(e => e.Name.LocalName == "DataGridTemplateColumn"))
+                .ToList();
+            Assert.NotEmpty(columns);
+            foreach (XElement column in columns)
+            {
+                bool HasTextBox(string template) => column.Elements().Where(e => e.Name.LocalName == "DataGridTemplateColumn." + template)
+                    .Descendants().Any(e => e.Name.LocalName == "TextBox");
+                Assert.False(HasTextBox("CellTemplate"), column.ToString());
+                Assert.True(HasTextBox("CellEditingTemplate"), column.ToString());
+            }
+        }
+
         /// <summary>The source path of a plain {Binding}, or null for other values and element bindings.</summary>
         private static string BindingPath(string value)
         {

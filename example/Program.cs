@@ -55,6 +55,7 @@ internal static class Program
         bool saved = false;
         ok.Click += (sender, e) =>
         {
+            ok.Focus();
             if (!pane.ValidateActivity()) return;
             pane.SaveActivity(activity.Parameters);
             saved = true;

@@ -18,8 +18,9 @@ namespace BelveNex.Plugins.UI.WPF
         public event ActivityValidateEventHandler ActivityValidating;
 
         /// <summary>
-        /// Where the condition is false, shows the message against the control (its tool tip and a
-        /// red border) and returns false; where it is true, clears what an earlier failure showed.
+        /// Where the condition is false, opens every expander that holds the control, shows the
+        /// message against it (its tool tip and a red border), focuses it and returns false; where
+        /// it is true, clears what an earlier failure showed.
         /// </summary>
         public bool Validate(FrameworkElement control, bool condition, string message)
         {
@@ -28,6 +29,11 @@ namespace BelveNex.Plugins.UI.WPF
                 control.ClearValue(ToolTipProperty);
                 control.ClearValue(BorderBrushProperty);
                 return true;
+            }
+            for (DependencyObject parent = control; parent != null;
+                parent = LogicalTreeHelper.GetParent(parent) ?? (parent is Visual ? VisualTreeHelper.GetParent(parent) : null))
+            {
+                if (parent is Expander expander) expander.IsExpanded = true;
             }
             control.ToolTip = message;
             control.SetValue(BorderBrushProperty, Brushes.Red);

@@ -13,8 +13,8 @@ namespace BelveNex.Plugins.Amazon.Binders.RDS
     public class CreateInstanceBinder : SessionBinder
     {
         public string CreateInstanceIdentifier { get; set; }
-        public string DBInstanceClass { get; set; }
-        public string DBZone { get; set; }
+        public string DBInstanceClass { get; set; } = "db.m1.small";
+        public string DBZone { get; set; } = "No Preference";
         public string MasterUsername { get; set; }
         public string MasterPassword { get; set; }
         public string Port { get; set; }

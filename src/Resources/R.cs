@@ -22,7 +22,7 @@ namespace BelveNex.Resources.Plugins.Amazon
         public static string ActivityEC2Useast1c => "us-east-1c";
         public static string ActivityEC2Useast1dP => "us-east-1d";
         public static string ActivityEC2Useast1e => "us-east-1e";
-        public static string EmptyAttribute => "Enter a name for every attribute.";
+        public static string EmptyAttribute => "Add at least one attribute.";
         public static string EnumLabelami22b0534b => "ami-22b0534b";
         public static string EnumLabelami2bc32f42 => "ami-2bc32f42";
         public static string EnumLabelami2cb05345 => "ami-2cb05345";
@@ -108,7 +108,7 @@ namespace BelveNex.Resources.Plugins.Amazon
         public static string ErrorSimpleDBMissngDomainName => "Enter the domain name.";
         public static string ErrorSimpleDBMissngItemName => "Enter the item name.";
         public static string ErrorSimpleDBMissngQuery => "Enter the query.";
-        public static string SnapshotIDORInstanceID => "Enter either the snapshot identifier or the DB instance identifier.";
+        public static string SnapshotIDORInstanceID => "Give the snapshot identifier or the DB instance identifier, not both.";
         public static string SpecifyHeaderName => "Enter a name for every header.";
 
         private static Icon Load(string name)

@@ -48,29 +48,24 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
             sessionCtrl.Save();
 
             // Attachments are stored as one ';'-joined string of names. For example, "a.txt" and
-            // "b.pdf" become "a.txt;b.pdf", and TrimEnd drops the final separator.
-            if (attachmentGrid.AttachmentsCollection.Count > 0)
+            // "b.pdf" become "a.txt;b.pdf", and TrimEnd drops the final separator. An empty grid
+            // gives an empty string, so deleted rows don't come back.
+            StringBuilder fileNames = new StringBuilder();
+            foreach (AttachFile attachFile in attachmentGrid.AttachmentsCollection)
             {
-                StringBuilder fileNames = new StringBuilder();
-                foreach (AttachFile attachFile in attachmentGrid.AttachmentsCollection)
-                {
-                    fileNames.Append(attachFile.Name + ";");
-                }
-                Binder.Attachments = fileNames.ToString().TrimEnd(';');
+                fileNames.Append(attachFile.Name + ";");
             }
+            Binder.Attachments = fileNames.ToString().TrimEnd(';');
 
             // Headers are stored flat as name;value pairs. For example, X-A=1 and X-B=2 become
             // "X-A;1;X-B;2". TrimEnd strips every trailing ';', so a last empty value is dropped
-            // too.
-            if (headersDataGrid.NameValueList.Count > 0)
+            // too. An empty grid gives an empty string.
+            StringBuilder headers = new StringBuilder();
+            foreach (NameValueData nameValueData in headersDataGrid.NameValueList)
             {
-                StringBuilder headers = new StringBuilder();
-                foreach (NameValueData nameValueData in headersDataGrid.NameValueList)
-                {
-                    headers.Append(string.Format("{0};{1};", nameValueData.Name, nameValueData.Value));
-                }
-                Binder.CustomHeaders = headers.ToString().TrimEnd(';');
+                headers.Append(string.Format("{0};{1};", nameValueData.Name, nameValueData.Value));
             }
+            Binder.CustomHeaders = headers.ToString().TrimEnd(';');
 
             Binder.Save(args.Parameters, this);
         }

@@ -1,4 +1,5 @@
 using BelveNex.Plugins.Amazon.Binders;
+using BelveNex.Plugins.Amazon.Binders.RDS;
 using BelveNex.Plugins.Amazon.Binders.SimpleDB;
 using BelveNex.Plugins.Amazon.Data;
 using Xunit;
@@ -53,6 +54,19 @@ namespace BelveNex.Plugins.Amazon.Tests
             Attribute attribute = Assert.Single(loaded.ItemAttribute);
             Assert.Equal("colour", attribute.Name);
             Assert.Equal("red", attribute.Value);
+        }
+
+        [Fact]
+        public void ANewCreateInstanceActivitySavesThePreselectedZoneAndClass()
+        {
+            var binder = new CreateInstanceBinder();
+            binder.Load(new AmlParam());
+            var parameters = new AmlParam();
+
+            binder.Save(parameters, null);
+
+            Assert.Equal("No Preference", parameters["DBZone"]);
+            Assert.Equal("db.m1.small", parameters["DBInstanceClass"]);
         }
 
         [Fact]

@@ -61,10 +61,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             // The binder is in place before the session control loads.
             sessionCtrl.Load();
 
+            // Emptied first, so an activity with no saved attributes shows none of another's rows.
+            itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                itemDataGrid.Reset();
-
                 foreach (var s in Binder.ItemAttribute)
                     itemDataGrid.NameValueList.Add(s);
             }

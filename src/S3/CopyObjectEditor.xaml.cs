@@ -87,18 +87,17 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
       Binder = args.Binder as CopyObjectBinder;
       sessionCtrl.Load();
 
-      // Each grid is reset only when its saved list has entries; an empty list leaves the grid's
-      // current rows.
+      // Each grid is emptied first, so a step with no saved rows shows none of another step's.
+      itemDataGrid.Reset();
       if (Binder.ItemAttribute.Count > 0)
       {
-        itemDataGrid.Reset();
         foreach (Header header in Binder.ItemAttribute)
           itemDataGrid.NameValueList.Add(header);
       }
 
+      itemMetaDataGrid.Reset();
       if (Binder.MetaDataAttribute.Count > 0)
       {
-        itemMetaDataGrid.Reset();
         foreach (MetaData metaData in Binder.MetaDataAttribute)
           itemMetaDataGrid.NameValueList.Add(metaData);
       }

@@ -111,11 +111,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             Binder = args.Binder as BelveNex.Plugins.Amazon.Binders.S3.DeleteObjectBinder;
             sessionCtrl.Load();
 
-            // When the step has no stored headers, the grid is not reset and keeps any rows it
-            // already shows.
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            itemDataGrid.Reset();
             if(Binder.ItemAttribute.Count > 0)
             {
-                itemDataGrid.Reset();
                 foreach(Header nv in Binder.ItemAttribute)
                     itemDataGrid.NameValueList.Add(nv);
             }

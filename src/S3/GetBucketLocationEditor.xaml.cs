@@ -119,10 +119,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             // need to binder to be non persisted data like the reference to the connection handler for this to take
             sessionCtrl.Load();
 
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            this.itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                // Reset before adding so the saved headers are not doubled onto existing rows.
-                this.itemDataGrid.Reset();
                 foreach (Header header in Binder.ItemAttribute)
                 {
                     this.itemDataGrid.NameValueList.Add(header);

@@ -85,10 +85,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
       Binder = args.Binder as GetObjectBinder;
       sessionCtrl.Load();
 
-      // An empty saved header list leaves the grid's existing rows in place.
+      // Emptied first, so a step with no saved headers shows none of another step's rows.
+      itemDataGrid.Reset();
       if (Binder.ItemAttribute.Count > 0)
       {
-        itemDataGrid.Reset();
         foreach (Header header in Binder.ItemAttribute)
           itemDataGrid.NameValueList.Add(header);
       }

@@ -128,10 +128,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             
             sessionCtrl.Load();
 
-            // With zero stored headers, the grid is left as it is instead of being reset.
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            itemDataGrid.Reset();
             if(Binder.ItemAttribute.Count > 0)
             {
-                itemDataGrid.Reset();
                 foreach(Header nv in Binder.ItemAttribute)
                     itemDataGrid.NameValueList.Add(nv);
             }

@@ -68,11 +68,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             Binder = args.Binder as ListBucketsBinder;
             this.sessionCtrl.Load();
             
-            // With no stored headers the grid is not reset and keeps whatever rows it already
-            // holds.
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            this.itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                this.itemDataGrid.Reset();
                 foreach (Header header in Binder.ItemAttribute)
                     this.itemDataGrid.NameValueList.Add(header);
             }

@@ -142,10 +142,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             // need to binder to be non persisted data like the reference to the connection handler for this to take
             sessionCtrl.Load();
 
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            this.itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                // Reset before adding so the saved headers are not doubled onto existing rows.
-                this.itemDataGrid.Reset();
                 foreach (Header header in Binder.ItemAttribute)
                 {
                     this.itemDataGrid.NameValueList.Add(header);
@@ -153,9 +153,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             }
 
 
+            aclListGrid.ACLList.Clear();
             if (Binder.ACLListAttribute.Count > 0)
             {
-                // Copies the saved ACL entries into the ACL grid in their saved order.
+                // Copies the saved ACL entries into the emptied ACL grid in their saved order.
                 foreach (S3ACLConstruct aclList in Binder.ACLListAttribute)
                 {
                     aclListGrid.ACLList.Add(aclList);

@@ -35,8 +35,8 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             if (!Validate(txtBucketName, !string.IsNullOrEmpty(txtBucketName.Text), R.ErrorS3MissingBucketName))
                 return;
 
-            // The MFA codes are required on every save, whatever is chosen in the MFA combo box.
-            if (!Validate(txtSetVersionMfaCodes, !string.IsNullOrEmpty(txtSetVersionMfaCodes.Text), R.ErrorS3MissingMFACodes))
+            // The MFA codes are required only where an MFA delete setting is chosen in its combo box.
+            if (!Validate(txtSetVersionMfaCodes, string.IsNullOrEmpty(cmbEnableMFC.Text) || !string.IsNullOrEmpty(txtSetVersionMfaCodes.Text), R.ErrorS3MissingMFACodes))
                 return;
 
             if (itemDataGrid.NameValueList.Count >= 0)
@@ -77,10 +77,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
 
             sessionCtrl.Load();
 
-            // With no stored headers, the grid is left as it is rather than reset.
+            // Emptied first, so a step with no saved headers shows none of another step's rows.
+            itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                itemDataGrid.Reset();
                 foreach (var i in Binder.ItemAttribute)
                     itemDataGrid.NameValueList.Add(i);
             }

@@ -76,6 +76,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
             // from it.
             Binder = args.Binder as SendEmailBinder;
 
+            // Both grids are emptied first, so they show this step's rows alone.
+            attachmentGrid.AttachmentsCollection.Clear();
+            headersDataGrid.NameValueList.Clear();
             if (!string.IsNullOrEmpty(Binder.Attachments))
             {
                 string[] fileNames = Binder.Attachments.Split(';');

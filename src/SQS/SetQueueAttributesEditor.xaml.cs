@@ -31,8 +31,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SQS
                 // as-cast turns into null, throws at once.
                 this.Binder = args.Binder as SetQueueAttributeBinder;
 
-                // Copies the stored attributes into the grid's own collection. The grid edits that
-                // collection, not the binder's.
+                // Copies the stored attributes into the grid's own collection, emptied first. The
+                // grid edits that collection, not the binder's.
+                fieldGridControl.Reset();
                 if (Binder.Attributes.Count > 0)
                 {
                     foreach (Attribute attr in this.Binder.Attributes)

@@ -73,8 +73,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
             // throw.
             Binder = args.Binder as DeleteAttributesBinder;
             sessionCtrl.Load();
-            // This is the reverse of the copy in ActivityChanging, so the grid shows the
+            // This is the reverse of the copy in ActivityChanging, so the emptied grid shows the
             // attributes saved with the step.
+            fieldGridControl.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
                 foreach (Attribute aAttr in Binder.ItemAttribute)

@@ -77,10 +77,10 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SimpleDB
 		{
 			Binder = args.Binder as PutAttributesBinder;
 			sessionCtrl.Load();
+			// The grid is emptied first, so it shows this activity's attributes alone.
+			fieldGridControl.Reset();
 			if (Binder.ItemAttribute.Count > 0)
 			{
-				// Attributes are appended to whatever the grid already holds; the grid is not
-				// cleared here.
 				foreach (Attribute attrib in Binder.ItemAttribute)
 					fieldGridControl.NameValueList.Add(attrib);
 			}

@@ -21,9 +21,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             // This links the grid to this pane. It has to come after InitializeComponent, which
             // creates itemDataGrid.
             itemDataGrid.ParentPropertyPane = this;
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += CreateItemEditor_ActivityChanged;
+            this.ActivityChanging += CreateItemEditor_ActivityChanging;
+            this.ActivityValidating += CreateItemEditor_ActivityValidating;
         }
 
         public CreateItemBinder Binder
@@ -32,7 +32,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void CreateItemEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // Only a table name is required, so an empty attribute grid still passes.
             args.IsValid = false;
@@ -41,7 +41,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             if (!this.Validate(txtTable, !string.IsNullOrEmpty(txtTable.Text), R.ErrorDynamoDBMissingTableName)) return;
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void CreateItemEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
 
@@ -55,7 +55,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             // it is now.
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void CreateItemEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as CreateItemBinder;
             // The binder is in place before the session control loads.
@@ -69,7 +69,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
                     itemDataGrid.NameValueList.Add(s);
             }
 
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

@@ -21,9 +21,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
         public CreateTableEditor()
         {
             this.InitializeComponent();
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += CreateTableEditor_ActivityChanged;
+            this.ActivityChanging += CreateTableEditor_ActivityChanging;
+            this.ActivityValidating += CreateTableEditor_ActivityValidating;
         }
 
         public CreateTableBinder Binder
@@ -32,7 +32,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void CreateTableEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // The step starts invalid, so any early return rejects it. The connection is checked
             // before the step fields, and checking stops at the first failure.
@@ -44,16 +44,16 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             // Range, read and write may be left empty. Only name and hash are required.
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void CreateTableEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void CreateTableEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as CreateTableBinder;
             sessionCtrl.Load();
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

@@ -26,9 +26,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
         public DeleteItemEditor()
         {
             this.InitializeComponent();
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += DeleteItemEditor_ActivityChanged;
+            this.ActivityChanging += DeleteItemEditor_ActivityChanging;
+            this.ActivityValidating += DeleteItemEditor_ActivityValidating;
         }
 
         public DeleteItemBinder Binder
@@ -39,7 +39,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void DeleteItemEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // The step starts invalid, so every early return below rejects it. The connection is
             // checked first, and checking stops at the first failing field.
@@ -52,16 +52,16 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void DeleteItemEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void DeleteItemEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as DeleteItemBinder;
             sessionCtrl.Load();
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

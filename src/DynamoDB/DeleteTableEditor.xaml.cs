@@ -21,9 +21,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
         public DeleteTableEditor()
         {
             this.InitializeComponent();
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += DeleteTableEditor_ActivityChanged;
+            this.ActivityChanging += DeleteTableEditor_ActivityChanging;
+            this.ActivityValidating += DeleteTableEditor_ActivityValidating;
         }
 
         public DeleteTableBinder Binder
@@ -32,7 +32,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void DeleteTableEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // The step starts invalid, so any early return rejects it. The connection is checked
             // before the table name.
@@ -43,17 +43,17 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             if (!this.Validate(txtName, !string.IsNullOrEmpty(txtName.Text), R.ErrorDynamoDBMissingTableName)) return;
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void DeleteTableEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void DeleteTableEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // The binder is set before the session control loads.
             Binder = args.Binder as DeleteTableBinder;
             sessionCtrl.Load();
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

@@ -18,9 +18,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
         public DescribeTableEditor()
         {
             this.InitializeComponent();
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += DescribeTableEditor_ActivityChanged;
+            this.ActivityChanging += DescribeTableEditor_ActivityChanging;
+            this.ActivityValidating += DescribeTableEditor_ActivityValidating;
         }
 
         public DescribeTableBinder Binder
@@ -31,7 +31,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void DescribeTableEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // The step starts invalid, so every early return rejects it. Checking stops at the
             // first failing field.
@@ -45,18 +45,18 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void DescribeTableEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             // Connection settings are saved through the session control, and the step's own fields
             // through the binder.
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void DescribeTableEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as DescribeTableBinder;
             sessionCtrl.Load();
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

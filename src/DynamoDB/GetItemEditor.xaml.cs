@@ -16,9 +16,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
     public GetItemEditor()
     {
       this.InitializeComponent();
-      this.ActivityChanged += new ActivityChangedEventHandler(ListQueuesEditor_ActivityChanged);
-      this.ActivityChanging += new ActivityChangingEventHandler(ListQueuesEditor_ActivityChanging);
-      this.ActivityValidating += new ActivityValidateEventHandler(ListQueuesEditor_ActivityValidating);
+      this.ActivityChanged += new ActivityChangedEventHandler(GetItemEditor_ActivityChanged);
+      this.ActivityChanging += new ActivityChangingEventHandler(GetItemEditor_ActivityChanging);
+      this.ActivityValidating += new ActivityValidateEventHandler(GetItemEditor_ActivityValidating);
     }
     #region Event Handlers
     
@@ -27,7 +27,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       set { this.DataContext = value; }
       get { return (GetItemBinder)this.DataContext; }
     }
-    private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+    private void GetItemEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
     {
       // Starts invalid. Checks run session, table, hash key, then result dataset, and the first
       // failure returns with the step still invalid.
@@ -39,19 +39,19 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       if (!this.Validate(this.txtResultDataset, !String.IsNullOrEmpty(this.txtResultDataset.Text), R.ErrorSESMissingResultDataset)) return;
       args.IsValid = true;
     }
-    private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+    private void GetItemEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
     {
       // The session control saves before Binder.Save writes the parameters, so keep this order.
       this.sessionCtrl.Save();
       this.Binder.Save(args.Parameters, this);
     }
-    private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+    private void GetItemEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
     {
       // Load follows the binder assignment so the session control reads the new DataContext. Both
       // expanders open so the required fields show.
       this.Binder = args.Binder as GetItemBinder;
       this.sessionCtrl.Load();
-      this.emailExpander.IsExpanded = true;
+      this.tableExpander.IsExpanded = true;
       this.expConnection.IsExpanded = true;
     }
     #endregion

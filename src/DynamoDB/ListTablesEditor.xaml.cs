@@ -14,9 +14,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
 		{
 			InitializeComponent();
 
-			ActivityChanged += new ActivityChangedEventHandler(ListQueuesEditor_ActivityChanged);
-			ActivityChanging += new ActivityChangingEventHandler(ListQueuesEditor_ActivityChanging);
-			ActivityValidating += new ActivityValidateEventHandler(ListQueuesEditor_ActivityValidating);
+			ActivityChanged += new ActivityChangedEventHandler(ListTablesEditor_ActivityChanged);
+			ActivityChanging += new ActivityChangingEventHandler(ListTablesEditor_ActivityChanging);
+			ActivityValidating += new ActivityValidateEventHandler(ListTablesEditor_ActivityValidating);
 		}
 
 		public ListTablesBinder Binder
@@ -25,7 +25,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
 			set { base.DataContext = value; }
 		}
 
-		private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+		private void ListTablesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
 		{
 			args.IsValid = false;
 
@@ -40,20 +40,20 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
 			args.IsValid = true;
 		}
 
-		private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+		private void ListTablesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
 		{
 			// The session control writes its own values, and then the binder saves the parameters.
 			sessionCtrl.Save();
 			Binder.Save(args.Parameters, this);
 		}
 
-		private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+		private void ListTablesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
 		{
 			// The data context is set before the session control loads. The expanders open on
 			// every activity change.
 			Binder = args.Binder as ListTablesBinder;
 			sessionCtrl.Load();
-			emailExpander.IsExpanded = true;
+			tableExpander.IsExpanded = true;
 			expConnection.IsExpanded = true;
 		}
 	}

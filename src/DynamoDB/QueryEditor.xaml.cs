@@ -16,9 +16,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
     public QueryEditor()
     {
       this.InitializeComponent();
-      this.ActivityChanged += new ActivityChangedEventHandler(ListQueuesEditor_ActivityChanged);
-      this.ActivityChanging += new ActivityChangingEventHandler(ListQueuesEditor_ActivityChanging);
-      this.ActivityValidating += new ActivityValidateEventHandler(ListQueuesEditor_ActivityValidating);
+      this.ActivityChanged += new ActivityChangedEventHandler(QueryEditor_ActivityChanged);
+      this.ActivityChanging += new ActivityChangingEventHandler(QueryEditor_ActivityChanging);
+      this.ActivityValidating += new ActivityValidateEventHandler(QueryEditor_ActivityValidating);
     }
     #region Event Handlers
     
@@ -27,7 +27,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       set { this.DataContext = value; }
       get { return (QueryBinder)this.DataContext; }
     }
-    private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+    private void QueryEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
     {
       // The check order decides which error shows: session, then table, hash key and result
       // dataset. The first failure returns and leaves the step invalid.
@@ -39,20 +39,20 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       if (!this.Validate(this.txtResultDataset, !String.IsNullOrEmpty(this.txtResultDataset.Text), R.ErrorSESMissingResultDataset)) return;
       args.IsValid = true;
     }
-    private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+    private void QueryEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
     {
       // The session control saves before Binder.Save writes the step parameters, so keep this
       // order.
       this.sessionCtrl.Save();
       this.Binder.Save(args.Parameters, this);
     }
-    private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+    private void QueryEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
     {
       this.Binder = args.Binder as QueryBinder;
       // This runs after the new binder becomes DataContext. Both expanders open so the required
       // fields are visible.
       this.sessionCtrl.Load();
-      this.emailExpander.IsExpanded = true;
+      this.tableExpander.IsExpanded = true;
       this.expConnection.IsExpanded = true;
     }
 

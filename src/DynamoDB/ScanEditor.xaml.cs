@@ -16,9 +16,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
     public ScanEditor()
     {
       this.InitializeComponent();
-      this.ActivityChanged += new ActivityChangedEventHandler(ListQueuesEditor_ActivityChanged);
-      this.ActivityChanging += new ActivityChangingEventHandler(ListQueuesEditor_ActivityChanging);
-      this.ActivityValidating += new ActivityValidateEventHandler(ListQueuesEditor_ActivityValidating);
+      this.ActivityChanged += new ActivityChangedEventHandler(ScanEditor_ActivityChanged);
+      this.ActivityChanging += new ActivityChangingEventHandler(ScanEditor_ActivityChanging);
+      this.ActivityValidating += new ActivityValidateEventHandler(ScanEditor_ActivityValidating);
     }
     #region Event Handlers
     
@@ -27,7 +27,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       set { this.DataContext = value; }
       get { return (ScanBinder)this.DataContext; }
     }
-    private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+    private void ScanEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
     {
       args.IsValid = false;
       // No hash key is required here, unlike the query and get-item editors. Checks run session,
@@ -37,20 +37,20 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
       if (!this.Validate(this.txtResultDataset, !String.IsNullOrEmpty(this.txtResultDataset.Text), R.ErrorSESMissingResultDataset)) return;
       args.IsValid = true;
     }
-    private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+    private void ScanEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
     {
       // The session control saves first, so its values are in place before Binder.Save writes the
       // parameters.
       this.sessionCtrl.Save();
       this.Binder.Save(args.Parameters, this);
     }
-    private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+    private void ScanEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
     {
       // The binder is set before Load so the session control sees the new DataContext. Both
       // expanders open when a step loads.
       this.Binder = args.Binder as ScanBinder;
       this.sessionCtrl.Load();
-      this.emailExpander.IsExpanded = true;
+      this.tableExpander.IsExpanded = true;
       this.expConnection.IsExpanded = true;
     }
 

@@ -18,9 +18,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
         public UpdateTableEditor()
         {
             this.InitializeComponent();
-            this.ActivityChanged += ListQueuesEditor_ActivityChanged;
-            this.ActivityChanging += ListQueuesEditor_ActivityChanging;
-            this.ActivityValidating += ListQueuesEditor_ActivityValidating;
+            this.ActivityChanged += UpdateTableEditor_ActivityChanged;
+            this.ActivityChanging += UpdateTableEditor_ActivityChanging;
+            this.ActivityValidating += UpdateTableEditor_ActivityValidating;
         }
 
         public UpdateTableBinder Binder
@@ -29,7 +29,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             set { DataContext = value; }
         }
 
-        private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void UpdateTableEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // The step starts invalid, so any early return rejects it. The connection is checked
             // before the table name.
@@ -40,18 +40,18 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.DynamoDB
             // Read and write may be left empty. Only the table name is required.
             args.IsValid = true;
         }
-        private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void UpdateTableEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
-        private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void UpdateTableEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // The binder is set before the session control loads. Both sections are then expanded
             // so every field is visible.
             Binder = args.Binder as UpdateTableBinder;
             sessionCtrl.Load();
-            emailExpander.IsExpanded = true;
+            tableExpander.IsExpanded = true;
             expConnection.IsExpanded = true;
         }
     }

@@ -48,14 +48,14 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.RDS
 
 		private void LoadInstaceType()
 		{
-			ArrayList DBZonelist = new ArrayList();
-			DBZonelist.Add("db.m1.small");
-			DBZonelist.Add("db.m1.large");
-			DBZonelist.Add("db.m1.xlarge");
-			DBZonelist.Add("db.m2.xlarge");
-			DBZonelist.Add("db.m2.2xlarge");
+			ArrayList dbInstanceClasses = new ArrayList();
+			dbInstanceClasses.Add("db.m1.small");
+			dbInstanceClasses.Add("db.m1.large");
+			dbInstanceClasses.Add("db.m1.xlarge");
+			dbInstanceClasses.Add("db.m2.xlarge");
+			dbInstanceClasses.Add("db.m2.2xlarge");
 
-			this.cmbDBInstanceClass.ItemsSource = DBZonelist;
+			this.cmbDBInstanceClass.ItemsSource = dbInstanceClasses;
 			this.cmbDBInstanceClass.SelectedIndex = 0;
 		}
 

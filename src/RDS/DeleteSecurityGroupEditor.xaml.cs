@@ -42,9 +42,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.RDS
             if (!sessionCtrl.Validate(this))
                 return;
 
-            // In this editor txtCreateGroupName holds the name of the group to delete. It is the
+            // In this editor txtSecurityGroupName holds the name of the group to delete. It is the
             // only required field besides the session. Whitespace-only text passes.
-            if (!Validate(txtCreateGroupName, !string.IsNullOrEmpty(txtCreateGroupName.Text), R.ErrorRDSMissingSecurityGroup))
+            if (!Validate(txtSecurityGroupName, !string.IsNullOrEmpty(txtSecurityGroupName.Text), R.ErrorRDSMissingSecurityGroup))
                 return;
             args.IsValid = true;
 

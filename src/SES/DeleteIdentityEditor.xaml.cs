@@ -14,16 +14,16 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
         public DeleteIdentityEditor()
         {
             InitializeComponent();
-            ActivityChanged += DeleteVerifiedEmailEditor_ActivityChanged;
-            ActivityChanging += DeleteVerifiedEmailEditor_ActivityChanging;
-            ActivityValidating += DeleteVerifiedEmailEditor_ActivityValidating;
+            ActivityChanged += DeleteIdentityEditor_ActivityChanged;
+            ActivityChanging += DeleteIdentityEditor_ActivityChanging;
+            ActivityValidating += DeleteIdentityEditor_ActivityValidating;
         }
 
         /// <summary>
         /// Starts invalid so any early return leaves it false. The session is checked before the
         /// identity, so a missing connection is reported first.
         /// </summary>
-        void DeleteVerifiedEmailEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void DeleteIdentityEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
 
@@ -36,14 +36,14 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
             args.IsValid = true;
         }
 
-        void DeleteVerifiedEmailEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void DeleteIdentityEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
 
             Binder.Save(args.Parameters, this);
         }
 
-        void DeleteVerifiedEmailEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void DeleteIdentityEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // Assigning Binder replaces the DataContext, so the bound fields show this activity's
             // stored values. A binder of another type becomes null.

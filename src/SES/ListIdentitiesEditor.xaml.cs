@@ -16,9 +16,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
     public ListIdentitiesEditor()
     {
       this.InitializeComponent();
-      this.ActivityChanged += new ActivityChangedEventHandler(ListQueuesEditor_ActivityChanged);
-      this.ActivityChanging += new ActivityChangingEventHandler(ListQueuesEditor_ActivityChanging);
-      this.ActivityValidating += new ActivityValidateEventHandler(ListQueuesEditor_ActivityValidating);
+      this.ActivityChanged += new ActivityChangedEventHandler(ListIdentitiesEditor_ActivityChanged);
+      this.ActivityChanging += new ActivityChangingEventHandler(ListIdentitiesEditor_ActivityChanging);
+      this.ActivityValidating += new ActivityValidateEventHandler(ListIdentitiesEditor_ActivityValidating);
     }
     #region Event Handlers
     
@@ -27,7 +27,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
       set { this.DataContext = value; }
       get { return (ListIdentitiesBinder)this.DataContext; }
     }
-    private void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+    private void ListIdentitiesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
     {
       args.IsValid = false;
       // The shared session control checks its own fields first. A failure there stops validation
@@ -36,14 +36,14 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
       if (!this.Validate(this.txtResultDataset, !String.IsNullOrEmpty(this.txtResultDataset.Text), R.ErrorSESMissingResultDataset)) return;
       args.IsValid = true;
     }
-    private void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+    private void ListIdentitiesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
     {
       // The session control saves before the binder. Anything it writes is then in place when
       // Binder.Save writes the parameters.
       this.sessionCtrl.Save();
       this.Binder.Save(args.Parameters, this);
     }
-    private void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+    private void ListIdentitiesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
     {
       // The binder is assigned before sessionCtrl.Load, so DataContext already holds the new
       // step's binder when the control loads.

@@ -14,16 +14,16 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
         public SendEmailStatisticsEditor()
         {
             InitializeComponent();
-            ActivityChanged += ListQueuesEditor_ActivityChanged;
-            ActivityChanging += ListQueuesEditor_ActivityChanging;
-            ActivityValidating += ListQueuesEditor_ActivityValidating;
+            ActivityChanged += SendEmailStatisticsEditor_ActivityChanged;
+            ActivityChanging += SendEmailStatisticsEditor_ActivityChanging;
+            ActivityValidating += SendEmailStatisticsEditor_ActivityValidating;
         }
 
         /// <summary>
         /// Starts invalid so an early return leaves it false. Only the session and the result
         /// dataset are required; txtStatisticsDataset may be empty.
         /// </summary>
-        void ListQueuesEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void SendEmailStatisticsEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
 
@@ -36,14 +36,14 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
             args.IsValid = true;
         }
 
-        void ListQueuesEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void SendEmailStatisticsEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             
             Binder.Save(args.Parameters, this);
         }
 
-        void ListQueuesEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void SendEmailStatisticsEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // Assigning Binder replaces the DataContext, so the bound fields show this activity's
             // settings. A binder of another type yields null.

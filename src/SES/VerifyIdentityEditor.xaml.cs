@@ -16,16 +16,16 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
         public VerifyIdentityEditor()
         {
             InitializeComponent();
-            ActivityChanged += VerifyEmailEditor_ActivityChanged;
-            ActivityChanging += VerifyEmailEditor_ActivityChanging;
-            ActivityValidating += VerifyEmailEditor_ActivityValidating;
+            ActivityChanged += VerifyIdentityEditor_ActivityChanged;
+            ActivityChanging += VerifyIdentityEditor_ActivityChanging;
+            ActivityValidating += VerifyIdentityEditor_ActivityValidating;
         }
 
         /// <summary>
         /// Starts invalid, and the first failing check returns with it still false. Session
         /// settings are checked before the identity.
         /// </summary>
-        void VerifyEmailEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void VerifyIdentityEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
 
@@ -47,14 +47,14 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.SES
             args.IsValid = true;
         }
 
-        void VerifyEmailEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void VerifyIdentityEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
 
             Binder.Save(args.Parameters, this);
         }
 
-        void VerifyEmailEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void VerifyIdentityEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // Assigning Binder replaces the DataContext, so the bound fields show this activity's
             // stored values. A binder of another type becomes null here.

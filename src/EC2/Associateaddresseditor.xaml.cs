@@ -41,8 +41,8 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // then the public IP, then the instance ID. Only the first missing field is reported.
             args.IsValid = false;
             if (!this.sessionCtrl.Validate(this)) return;
-            if (!base.Validate(cmbPublicIp, !string.IsNullOrEmpty(cmbPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
-            if (!base.Validate(cmbAddressInstanceId, !string.IsNullOrEmpty(cmbAddressInstanceId.Text), R.ErrorRDSMissingInstanceID)) return;
+            if (!base.Validate(txtPublicIp, !string.IsNullOrEmpty(txtPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
+            if (!base.Validate(txtAddressInstanceId, !string.IsNullOrEmpty(txtAddressInstanceId.Text), R.ErrorRDSMissingInstanceID)) return;
             args.IsValid = true;
         }
 

@@ -42,8 +42,8 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // and only the first missing one is reported.
             args.IsValid = false;
             if (!this.sessionCtrl.Validate(this)) return;
-            if (!base.Validate(cmbVolumeId, !string.IsNullOrEmpty(cmbVolumeId.Text), R.ErrorEC2MissingVolumeID)) return;
-            if (!base.Validate(cmbVolumeInstanceId, !string.IsNullOrEmpty(cmbVolumeInstanceId.Text), R.ErrorRDSMissingInstanceID)) return;
+            if (!base.Validate(txtVolumeId, !string.IsNullOrEmpty(txtVolumeId.Text), R.ErrorEC2MissingVolumeID)) return;
+            if (!base.Validate(txtVolumeInstanceId, !string.IsNullOrEmpty(txtVolumeInstanceId.Text), R.ErrorRDSMissingInstanceID)) return;
             if (!base.Validate(txtDevice, !string.IsNullOrEmpty(txtDevice.Text), R.ErrorEC2MissingDevice)) return;
             args.IsValid = true;
         }

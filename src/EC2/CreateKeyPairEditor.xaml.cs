@@ -31,7 +31,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))  return;
             if (!Validate(txtKeyPair, !String.IsNullOrEmpty(txtKeyPair.Text), R.ErrorEC2MisingKeyPairName))   return;
-            if (!Validate(txtGetLocalFile, !String.IsNullOrEmpty(txtGetLocalFile.Text), R.ErrorEC2MissingKeyPairFile))  return;
+            if (!Validate(txtKeyPairFile, !String.IsNullOrEmpty(txtKeyPairFile.Text), R.ErrorEC2MissingKeyPairFile))  return;
             args.IsValid = true;
         }
 

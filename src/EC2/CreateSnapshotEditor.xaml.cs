@@ -45,7 +45,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
                 return;
                         
             // The description and dataset are not checked, so both may be blank.
-            if (!this.Validate(cmbSnapshotVolumeID, !string.IsNullOrEmpty(cmbSnapshotVolumeID.Text),
+            if (!this.Validate(txtSnapshotVolumeID, !string.IsNullOrEmpty(txtSnapshotVolumeID.Text),
                               R.ErrorEC2MissingVolumeID))
                 return;
 

@@ -45,7 +45,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
                 return;
                         
             // Null or empty text fails; whitespace-only text is accepted.
-            if (!this.Validate(txtListVolumeId, !string.IsNullOrEmpty(txtListVolumeId.Text),
+            if (!this.Validate(txtVolumeId, !string.IsNullOrEmpty(txtVolumeId.Text),
                               R.ErrorEC2MissingVolumeID))
                 return;
 

@@ -41,7 +41,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // volume ID is required. The instance ID, device and force flag may stay empty.
             args.IsValid = false;
             if (!this.sessionCtrl.Validate(this)) return;
-            if (!base.Validate(cmbVolumeId, !string.IsNullOrEmpty(cmbVolumeId.Text), R.ErrorEC2MissingVolumeID)) return;
+            if (!base.Validate(txtVolumeId, !string.IsNullOrEmpty(txtVolumeId.Text), R.ErrorEC2MissingVolumeID)) return;
             args.IsValid = true;
         }
 

@@ -41,7 +41,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // The public IP is the only required field here.
             args.IsValid = false;
             if (!this.sessionCtrl.Validate(this)) return;
-            if (!base.Validate(cmbPublicIp, !string.IsNullOrEmpty(cmbPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
+            if (!base.Validate(txtPublicIp, !string.IsNullOrEmpty(txtPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
             args.IsValid = true;
         }
 

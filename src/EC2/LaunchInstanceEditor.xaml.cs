@@ -107,11 +107,11 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
           R.ErrorRDSMissingInstanceType))
                 return;
 
-            if (!Validate(cmbSecurityGroup, !string.IsNullOrEmpty(cmbSecurityGroup.Text),
+            if (!Validate(txtSecurityGroup, !string.IsNullOrEmpty(txtSecurityGroup.Text),
                  R.ErrorEC2MissingSecurityGroup))
                 return;
 
-            if (!Validate(cmbKeyPairName, !string.IsNullOrEmpty(cmbKeyPairName.Text),
+            if (!Validate(txtKeyPairName, !string.IsNullOrEmpty(txtKeyPairName.Text),
                 R.ErrorEC2MisingKeyPairName))
                 return;
 

@@ -28,7 +28,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.EC2
             // passes, spaces included.
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))  return;
-            if (!Validate(cmbPublicIp, !String.IsNullOrEmpty(cmbPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
+            if (!Validate(txtPublicIp, !String.IsNullOrEmpty(txtPublicIp.Text), R.ErrorEC2MissingPublicIP)) return;
             args.IsValid = true;
         }
 

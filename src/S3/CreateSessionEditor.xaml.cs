@@ -45,7 +45,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             // secrets are copied into the binder by hand before Save writes it.
             Binder.SecretKey = this.txtSecretKeyID.Password;
             Binder.ProxyPassword = this.txtProxyPassword.Password;
-            (this.Binder as GenericBinder).Save(args.Parameters, this);
+            this.Binder.Save(args.Parameters, this);
         }
 
         void CreateSessionEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)

@@ -59,7 +59,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             Binder.ItemAttribute.Clear();
             foreach (Header header in this.itemDataGrid.NameValueList)          
                 Binder.ItemAttribute.Add(header);
-            (this.Binder as GenericBinder).Save(args.Parameters, this);
+            this.Binder.Save(args.Parameters, this);
         }
 
         void DeleteBucketEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)

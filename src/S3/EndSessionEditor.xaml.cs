@@ -40,7 +40,7 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
 
         void EndSessionEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
-            (this.Binder as GenericBinder).Save(args.Parameters, this);
+            this.Binder.Save(args.Parameters, this);
         }
 
         void EndSessionEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)

@@ -109,8 +109,6 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
 
         private void SetAclEditor_ActivityChanging(Object sender, ActivityChangingEventArgs args)
         {
-            AmlParam aml = args.Parameters;
-
             // save the current connection settings
             sessionCtrl.Save();
 
@@ -134,7 +132,6 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
         private void SetAclEditor_ActivityChanged(Object sender, ActivityChangedEventArgs args)
         {
             // get our binder for easy access to binder stuff
-            AmlParam aml = args.Parameters;
             Binder = args.Binder as SetACLBinder;
 
             // load the connections if present (may not be)
@@ -157,9 +154,9 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             if (Binder.ACLListAttribute.Count > 0)
             {
                 // Copies the saved ACL entries into the emptied ACL grid in their saved order.
-                foreach (S3ACLConstruct aclList in Binder.ACLListAttribute)
+                foreach (S3ACLConstruct acl in Binder.ACLListAttribute)
                 {
-                    aclListGrid.ACLList.Add(aclList);
+                    aclListGrid.ACLList.Add(acl);
                 }
             }
 

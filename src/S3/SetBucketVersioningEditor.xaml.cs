@@ -63,8 +63,8 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             // Clearing first makes the binder hold exactly the grid's rows. Rows deleted in the
             // grid are dropped, and kept rows are not added twice.
             Binder.ItemAttribute.Clear();
-            foreach (var i in itemDataGrid.NameValueList)
-                Binder.ItemAttribute.Add(i);
+            foreach (var header in itemDataGrid.NameValueList)
+                Binder.ItemAttribute.Add(header);
 
             Binder.Save(args.Parameters, this);
         }
@@ -81,8 +81,8 @@ namespace BelveNex.Plugins.Amazon.UI.Activities.S3
             itemDataGrid.Reset();
             if (Binder.ItemAttribute.Count > 0)
             {
-                foreach (var i in Binder.ItemAttribute)
-                    itemDataGrid.NameValueList.Add(i);
+                foreach (var header in Binder.ItemAttribute)
+                    itemDataGrid.NameValueList.Add(header);
             }
 
             bucketExpander.IsExpanded = true;

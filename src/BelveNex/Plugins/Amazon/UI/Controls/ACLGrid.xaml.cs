@@ -30,9 +30,7 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
             // nothing.
             if (dataGrid.SelectedCells.Count != 0)
             {
-                DataGridCellInfo c = dataGrid.SelectedCells[0];
-
-                ACLList.Remove(c.Item as S3ACLConstruct);
+                ACLList.Remove(dataGrid.SelectedCells[0].Item as S3ACLConstruct);
             }
         }
     }

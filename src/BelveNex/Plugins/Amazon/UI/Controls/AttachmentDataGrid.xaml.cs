@@ -26,8 +26,7 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
             // selected.
             if (dataGrid.SelectedCells.Count != 0)
             {
-                DataGridCellInfo c = dataGrid.SelectedCells[0];
-                AttachmentsCollection.Remove(c.Item as AttachFile);
+                AttachmentsCollection.Remove(dataGrid.SelectedCells[0].Item as AttachFile);
             }
         }
 

@@ -28,7 +28,7 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
         {
             if (NameValueList.Count > 0)
             {
-                for (int i = NameValueList.Count, x = 0; x < i; x++)
+                for (int count = NameValueList.Count, i = 0; i < count; i++)
                 {
                     NameValueList.RemoveAt(0);
                 }
@@ -45,15 +45,14 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
             // selected.
             if (dataGrid.SelectedCells.Count != 0)
             {
-                DataGridCellInfo c = dataGrid.SelectedCells[0];
-                NameValueList.Remove(c.Item as BelveNex.Plugins.Amazon.Data.Attribute);
+                NameValueList.Remove(dataGrid.SelectedCells[0].Item as BelveNex.Plugins.Amazon.Data.Attribute);
             }
         }
 
         /// <summary>
         /// Button on the Name column's text box. Exceptions from the expression builder are caught.
         /// </summary>
-        private void TextBox_ButtonClick(object sender, RoutedEventArgs e)
+        private void NameTextBox_ButtonClick(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -65,7 +64,7 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
         /// <summary>
         /// Button on the Value column's text box. It behaves the same as the Name column handler.
         /// </summary>
-        private void TextBox_ButtonClick_1(object sender, RoutedEventArgs e)
+        private void ValueTextBox_ButtonClick(object sender, RoutedEventArgs e)
         {
             try
             {

@@ -26,15 +26,14 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
             // NameValueData becomes null and nothing is removed.
             if (dataGrid.SelectedCells.Count != 0)
             {
-                DataGridCellInfo c = dataGrid.SelectedCells[0];
-                NameValueList.Remove(c.Item as NameValueData);
+                NameValueList.Remove(dataGrid.SelectedCells[0].Item as NameValueData);
             }
         }
 
         /// <summary>
         /// Button on the Name column's text box. Exceptions from the expression builder are caught.
         /// </summary>
-        private void TextBox_ButtonClick(object sender, RoutedEventArgs e)
+        private void NameTextBox_ButtonClick(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -46,7 +45,7 @@ namespace BelveNex.Plugins.Amazon.UI.Controls
         /// <summary>
         /// Button on the Value column's text box. It behaves the same as the Name column handler.
         /// </summary>
-        private void TextBox_ButtonClick_1(object sender, RoutedEventArgs e)
+        private void ValueTextBox_ButtonClick(object sender, RoutedEventArgs e)
         {
             try
             {
